@@ -10,7 +10,7 @@ using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
 using Truck;
-using static Truck.WSTruck;
+using Truck.WSTruck;
 
 namespace Truck
 {

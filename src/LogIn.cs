@@ -4,7 +4,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Widget;
 using Android.Content;
-using static Truck.WSTruck;
+using Truck.WSTruck;
 using Android.Graphics;
 using System.IO;
 using System.Security.Cryptography;

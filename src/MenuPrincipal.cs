@@ -6,7 +6,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Truck;
-using static Truck.WSTruck;
+using Truck.WSTruck;
 
 namespace Truck
 {

@@ -1,4 +1,166 @@
 namespace Truck.WSTruck {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="WS1001Soap", Namespace="http://tempuri.org/")]
+    public partial class WS1001 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback ValidarUsuarioOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback BuscaPuestoOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback BuscaPatenteOperationCompleted;
+        
+        public WS1001() {
+            this.Url = "http://localhost:5080/WS1001.asmx";
+        }
+        
+        public event ValidarUsuarioCompletedEventHandler ValidarUsuarioCompleted;
+        
+        public event BuscaPuestoCompletedEventHandler BuscaPuestoCompleted;
+        
+        public event BuscaPatenteCompletedEventHandler BuscaPatenteCompleted;
+        
+        public event BuscaCheckPuestoCompletedEventHandler BuscaCheckPuestoCompleted;
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ValidarUsuario", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Usuarios ValidarUsuario(string usuario, string password) {
+            object[] results = this.Invoke("ValidarUsuario", new object[] {
+                        usuario,
+                        password});
+            return ((Usuarios)(results[0]));
+        }
+        
+        public void ValidarUsuarioAsync(string usuario, string password) {
+            if ((this.ValidarUsuarioOperationCompleted == null)) {
+                this.ValidarUsuarioOperationCompleted = new System.Threading.SendOrPostCallback(this.OnValidarUsuarioOperationCompleted);
+            }
+            this.InvokeAsync("ValidarUsuario", new object[] {
+                        usuario,
+                        password}, this.ValidarUsuarioOperationCompleted, null);
+        }
+        
+        private void OnValidarUsuarioOperationCompleted(object arg) {
+            if ((this.ValidarUsuarioCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ValidarUsuarioCompleted(this, new ValidarUsuarioCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaDatosUsuario", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Usuarios BuscaDatosUsuario(string idUser) {
+            object[] results = this.Invoke("BuscaDatosUsuario", new object[] {
+                        idUser});
+            return ((Usuarios)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaPuesto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Areas BuscaPuesto(int codArea) {
+            object[] results = this.Invoke("BuscaPuesto", new object[] {
+                        codArea});
+            return ((Areas)(results[0]));
+        }
+        
+        public void BuscaPuestoAsync(int codArea) {
+            if ((this.BuscaPuestoOperationCompleted == null)) {
+                this.BuscaPuestoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnBuscaPuestoOperationCompleted);
+            }
+            this.InvokeAsync("BuscaPuesto", new object[] {
+                        codArea}, this.BuscaPuestoOperationCompleted, null);
+        }
+        
+        private void OnBuscaPuestoOperationCompleted(object arg) {
+            if ((this.BuscaPuestoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.BuscaPuestoCompleted(this, new BuscaPuestoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaPatente", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public TabCamion BuscaPatente(string patente) {
+            object[] results = this.Invoke("BuscaPatente", new object[] {
+                        patente});
+            return ((TabCamion)(results[0]));
+        }
+        
+        public void BuscaPatenteAsync(string patente) {
+            if ((this.BuscaPatenteOperationCompleted == null)) {
+                this.BuscaPatenteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnBuscaPatenteOperationCompleted);
+            }
+            this.InvokeAsync("BuscaPatente", new object[] {
+                        patente}, this.BuscaPatenteOperationCompleted, null);
+        }
+        
+        private void OnBuscaPatenteOperationCompleted(object arg) {
+            if ((this.BuscaPatenteCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.BuscaPatenteCompleted(this, new BuscaPatenteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaChoferCompleto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public TabChofer[] BuscaChoferCompleto() {
+            object[] results = this.Invoke("BuscaChoferCompleto", new object[0]);
+            return ((TabChofer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaChofer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public TabChofer BuscaChofer(int nroChofer) {
+            object[] results = this.Invoke("BuscaChofer", new object[] {
+                        nroChofer});
+            return ((TabChofer)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaCheckPuesto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public CLCheckPuesto[] BuscaCheckPuesto(int nroPuesto) {
+            object[] results = this.Invoke("BuscaCheckPuesto", new object[] {
+                        nroPuesto});
+            return ((CLCheckPuesto[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaCheck", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public CLCheck BuscaCheck(int idCheck) {
+            object[] results = this.Invoke("BuscaCheck", new object[] {
+                        idCheck});
+            return ((CLCheck)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaCheckDescripcion", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public CLCheck BuscaCheckDescripcion(string descripcion) {
+            object[] results = this.Invoke("BuscaCheckDescripcion", new object[] {
+                        descripcion});
+            return ((CLCheck)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BuscaUltimoCheckItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int BuscaUltimoCheckItem() {
+            object[] results = this.Invoke("BuscaUltimoCheckItem", new object[0]);
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IngresaCLCheckItem", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IngresaCLCheckItem(int id, int nroCamion, int nroPuesto, int nroChofer, System.DateTime fechaHora, int idCheck, bool estadoCheck, string comentario) {
+            object[] results = this.Invoke("IngresaCLCheckItem", new object[] {
+                        id,
+                        nroCamion,
+                        nroPuesto,
+                        nroChofer,
+                        fechaHora,
+                        idCheck,
+                        estadoCheck,
+                        comentario});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IngresaFotos", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string IngresaFotos(int id, byte[][] fotos) {
+            object[] results = this.Invoke("IngresaFotos", new object[] {
+                        id,
+                        fotos});
+            return ((string)(results[0]));
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1228,6 +1390,147 @@ namespace Truck.WSTruck {
             }
             set {
                 this.polizaField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class CLCheck {
+        
+        private int idCheckField;
+        
+        private string descripcionField;
+        
+        public int idCheck {
+            get {
+                return this.idCheckField;
+            }
+            set {
+                this.idCheckField = value;
+            }
+        }
+        
+        public string Descripcion {
+            get {
+                return this.descripcionField;
+            }
+            set {
+                this.descripcionField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class CLCheckPuesto {
+        
+        private int idCheckField;
+        
+        public int idCheck {
+            get {
+                return this.idCheckField;
+            }
+            set {
+                this.idCheckField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void ValidarUsuarioCompletedEventHandler(object sender, ValidarUsuarioCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ValidarUsuarioCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal ValidarUsuarioCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Usuarios Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((Usuarios)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void BuscaPuestoCompletedEventHandler(object sender, BuscaPuestoCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class BuscaPuestoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal BuscaPuestoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Areas Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((Areas)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void BuscaPatenteCompletedEventHandler(object sender, BuscaPatenteCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class BuscaPatenteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal BuscaPatenteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public TabCamion Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((TabCamion)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void BuscaCheckPuestoCompletedEventHandler(object sender, BuscaCheckPuestoCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class BuscaCheckPuestoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal BuscaCheckPuestoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public CLCheckPuesto[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CLCheckPuesto[])(this.results[0]));
             }
         }
     }
