@@ -93,12 +93,12 @@ namespace Truck
         }
 
         /// <summary>
-        /// Continues only when a post number came in the intent or a plate was found; a missing
-        /// plate with post zero shows the incomplete-data alert instead.
+        /// Continues only when a driver is selected and a truck's plate is held; otherwise it shows
+        /// the incomplete-data alert instead.
         /// </summary>
         private void BtnAceptar_Click(object sender, EventArgs e)
         {
-            if ((this.nroPuesto != 0) || (camion.Patente != "" && camion.Patente != null))
+            if ((this.nroChofer != 0) && (camion.Patente != "" && camion.Patente != null))
             {
                 // Only trucks whose carrier number is exactly 900000 may pass to the Puesto
                 // screen; any other carrier gets the invalid-plate alert.
