@@ -34,7 +34,7 @@ namespace Android
 
         public static Activity Top => Activities.LastOrDefault();
         public static bool Ended => killed || Activities.Count == 0;
-        internal static string Folder => Path.GetDirectoryName(App.Location);
+        internal static string Folder => AppDomain.CurrentDomain.BaseDirectory;
         internal static XDocument Manifest => XDocument.Load(Path.Combine(Folder, "Properties", "AndroidManifest.xml"));
         static Type Designer => App.GetType(App.GetCustomAttribute<ResourceDesignerAttribute>().FullName);
 
