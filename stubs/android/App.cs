@@ -145,6 +145,7 @@ namespace Android.Content
 
         public int GetIntExtra(string name, int defaultValue) => Extras.Get(name) is int value ? value : defaultValue;
 
+        /// <summary>The phone has a camera app, the only activity the app starts by action.</summary>
         public ComponentName ResolveActivity(PackageManager pm) => new ComponentName();
     }
 
