@@ -62,7 +62,7 @@ static class Program
             if (view is TextView text)
                 line += " \"" + text.Text + "\"";
             if (view is Spinner spinner && spinner.Adapter != null)
-                line += " [" + string.Join(" | ", spinner.Adapter.Items) + "] selected: " + spinner.Adapter.Items[spinner.SelectedItemPosition];
+                line += " [" + string.Join(" | ", spinner.Adapter.Items) + "] selected: " + spinner.Adapter.Items.ElementAtOrDefault(spinner.SelectedItemPosition);
             if (!view.Enabled)
                 line += " (disabled)";
             if (view.Visibility != ViewStates.Visible)
