@@ -122,8 +122,9 @@ namespace Truck
                                 Intent cameraIntent = new Intent(MediaStore.ActionImageCapture);
                                 StartActivityForResult(cameraIntent, 1);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
                             }
                         }
                         break;
@@ -145,7 +146,7 @@ namespace Truck
         {
             string mensaje = string.Empty;
             // Any error or cancellation leaves mensaje non-empty and nothing is built; the message
-            // is never shown.
+            // is shown in a toast.
             Areas areapuesto = new Areas();
 
             if (e.Error != null)
@@ -162,9 +163,8 @@ namespace Truck
                     areapuesto = e.Result;
                 }
 
-                // A null e.Result would fail here when arNombre is read, because only the error
-                // and cancelled cases are checked.
-                if (mensaje.Equals(string.Empty))
+                // A null e.Result builds nothing, as no area came back.
+                if (mensaje.Equals(string.Empty) && areapuesto != null)
                 {
                     descriPuesto = areapuesto.arNombre;
                     Button boton = new Button(this);
@@ -192,6 +192,10 @@ namespace Truck
                 }
             }
 
+            if (!mensaje.Equals(string.Empty))
+            {
+                Toast.MakeText(this, mensaje, ToastLength.Long).Show();
+            }
         }
 
     }

@@ -135,8 +135,6 @@ namespace Truck
                     if (usuarios == null || usuarios.idUser == null || usuarios.Password == null)
                     {
                         lblMensaje.Text = "Usuario o contraseña incorrectos";
-                        // If the request errors or is cancelled, the button is never turned back
-                        // on and lblMensaje stays on "Validando usuario...".
                         btnLogIn.Enabled = true;
                         return;
                     }
@@ -151,6 +149,13 @@ namespace Truck
                 }
             }
 
+            // An error or cancellation is shown in place of "Validando usuario...", and the user can
+            // try again.
+            if (!mensaje.Equals(string.Empty))
+            {
+                lblMensaje.Text = mensaje;
+                btnLogIn.Enabled = true;
+            }
         }
 
     }

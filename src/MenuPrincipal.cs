@@ -67,8 +67,7 @@ namespace Truck
             string mensaje = string.Empty;
             Areas areapuesto = new Areas();
 
-            // On error or cancellation the button stays hidden and mensaje is never shown, so the
-            // user cannot continue.
+            // On error or cancellation the button stays hidden and mensaje is shown instead.
             if (e.Error != null)
             {
                 mensaje = e.Error.Message;
@@ -91,6 +90,10 @@ namespace Truck
                 }
             }
 
+            if (!mensaje.Equals(string.Empty))
+            {
+                lblMensaje.Text = mensaje;
+            }
         }
     }
 }

@@ -108,6 +108,7 @@ namespace Truck
                         fotoBytes = stream.ToArray();
                         ListaFotos.Add(fotoBytes);
                     }
+                    imageBitmap.Recycle();
 
                     lblCuentaFotos.Text = "Fotos Asignadas: " + ListaFotos.Count.ToString();
 
@@ -150,8 +151,9 @@ namespace Truck
                                     }
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
                             }
                         }
                         break;

@@ -201,13 +201,12 @@ namespace Truck
                 this.lblPatente.Text = "Patente del Camion:";
             }
 
-            // The error and cancelled paths leave res non-empty and skip the labels. The truck
-            // fields stay as before, and the accept button keeps its current state.
+            // The error and cancelled paths leave res non-empty and show it beside the plate. The
+            // truck fields stay as before, and the accept button keeps its current state.
             if (e.Error == null && res.Equals(string.Empty))
             {
-                // A null result or a truck number of zero or less counts as not found. The accept
-                // button is not switched off here, so an earlier valid truck can still be
-                // accepted.
+                // A null result or a truck number of zero or less counts as not found, and the
+                // accept button is switched off, as the stored truck was replaced.
                 if (this.camion != null && this.camion.NroCamion > 0)
                 {
                     this.lblNroFletero.Text = "Nro Fletero: " + this.camion.NroFletero.ToString();
@@ -224,7 +223,12 @@ namespace Truck
                     this.lblModelo.Text = "Modelo: Camion no encontrado";
                     this.lblSeguro.Text = "Cia. Seguro: Camion no encontrado";
                     this.lblPoliza.Text = "Poliza: Camion no encontrado";
+                    this.btnAceptar.Enabled = false;
                 }                
+            }
+            else
+            {
+                this.lblPatente.Text = "Patente del Camion: " + res;
             }
 
             this.btnPatente.Enabled = true;

@@ -93,6 +93,11 @@ namespace Tests
             AndroidHost.Click("btnLogin");
             Assert.IsType<LogIn>(AndroidHost.Top);
             Assert.Equal("Usuario o contraseña incorrectos", Text(Resource.Id.lblmensajelogin));
+
+            Field<WS1001>(AndroidHost.Top, "ws").Url = "http://localhost:1/WS1001.asmx";
+            AndroidHost.Click("btnLogin");
+            Assert.Contains("Connection refused", Text(Resource.Id.lblmensajelogin));
+            Assert.True(login.Enabled);
             AndroidHost.Type("txtUser", "");
             Assert.False(login.Enabled);
         }
@@ -149,6 +154,10 @@ namespace Tests
             Assert.Equal("Patente invalida", AndroidHost.Dialog.Title);
             AndroidHost.Click("Aceptar");
             Assert.IsType<SeleccionCamion>(AndroidHost.Top);
+
+            AndroidHost.Type("txtPatente", "ZZ999ZZ");
+            AndroidHost.Click("btnPatente");
+            Assert.False(View<Button>(Resource.Id.btnAceptar).Enabled);
         }
 
         [Fact]

@@ -45,6 +45,8 @@ namespace Android.Graphics
             image.Save(stream, codec, parameters);
             return true;
         }
+
+        public void Recycle() => image.Dispose();
     }
 
     public static class BitmapFactory
