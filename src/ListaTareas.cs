@@ -89,7 +89,7 @@ namespace Truck
 
             // The checkbox text is the key in both lists, so two boxes with the same text would
             // share entries; Remove drops only the first match.
-            string partida = ((CheckBox)sender).Text;
+            string partida = chk.Text;
             if (chk.Checked==true)
             {
                 chk.SetButtonDrawable( Resource.Drawable.chkchecked);    //Imagen del check de activitdad

@@ -259,7 +259,7 @@ namespace Truck
 
         private void BtnFoto_Click(object sender, System.EventArgs e)
         {
-            if (ContextCompat.CheckSelfPermission(ApplicationContext, Android.Manifest.Permission.Camera) != (int)Permission.Granted)
+            if (ContextCompat.CheckSelfPermission(ApplicationContext, Android.Manifest.Permission.Camera) != Permission.Granted)
             {
                 ActivityCompat.RequestPermissions(this, new String[] { Manifest.Permission.Camera }, RequestCameraPermissionID);
             }

@@ -84,7 +84,7 @@ namespace Truck
             {
                 // Spinner positions match ValoresSpinner indexes; picking the placeholder gives
                 // driver zero.
-                nroChofer = Convert.ToInt32(this.ValoresSpinner[e.Position].Value);
+                nroChofer = this.ValoresSpinner[e.Position].Value;
             } catch(Exception)
             {
                 // Any failure falls back to zero, the same value as no driver selected.
