@@ -139,12 +139,12 @@ namespace Truck
                         return;
                     }
                     btnLogIn.Enabled = true;
-                    Intent MenuPrincipal = new Intent(this, typeof(MenuPrincipal));
-                    MenuPrincipal.PutExtra("Usuario", usuarios.idUser);
+                    Intent intent = new Intent(this, typeof(MenuPrincipal));
+                    intent.PutExtra("Usuario", usuarios.idUser);
                     // Convert.ToInt32 turns a null idArea into 0, and MenuPrincipal treats 0 the
                     // same as a missing extra.
-                    MenuPrincipal.PutExtra("Area", Convert.ToInt32(usuarios.idArea));   //Pasa el puesto en el tipo intent
-                    StartActivity(MenuPrincipal);
+                    intent.PutExtra("Area", Convert.ToInt32(usuarios.idArea));   //Pasa el puesto en el tipo intent
+                    StartActivity(intent);
 
                 }
             }

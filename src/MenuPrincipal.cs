@@ -44,10 +44,10 @@ namespace Truck
 
         private void BtnIngreso_Click(object sender, EventArgs e)
         {
-            Intent NumCamion = new Intent(this, typeof(SeleccionCamion));
-            NumCamion.PutExtra("UserName", user.idUser);
-            NumCamion.PutExtra("Puesto", numPuesto);
-            StartActivity(NumCamion);
+            Intent intent = new Intent(this, typeof(SeleccionCamion));
+            intent.PutExtra("UserName", user.idUser);
+            intent.PutExtra("Puesto", numPuesto);
+            StartActivity(intent);
         }
 
 
