@@ -17,12 +17,12 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The jobs of the app, driven as a user does on the stand-in host against the service stand-in.</summary>
-    public class JobTests : IClassFixture<Service>
+    /// <summary>The app's screens and its connection check, driven as a user does on the stand-in host against the service stand-in.</summary>
+    public class TruckTests : IClassFixture<Service>
     {
         readonly Service service;
 
-        public JobTests(Service service) { this.service = service; }
+        public TruckTests(Service service) { this.service = service; }
 
         static void Start<T>(params object[] extras) where T : Activity
         {
